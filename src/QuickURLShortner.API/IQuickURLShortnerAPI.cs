@@ -1,0 +1,16 @@
+using System.ServiceModel;
+using QuickURLShortner.Common.Models;
+using QuickURLShortner.Common.Utils;
+
+namespace EvlaLia.Service
+{
+    [ServiceContract()]
+    public interface IQuickURLShortnerAPI
+    {
+        [OperationContract()]
+        string CreateUrl(string real_url);
+
+        [OperationContract()]
+        string GetUrl(string short_url);
+    }
+}
