@@ -1,0 +1,6 @@
+<%@ Page Title="Error" %>
+<html>
+<body>
+    <p>Error: this short URL was not found.</p>
+</body>
+</html>

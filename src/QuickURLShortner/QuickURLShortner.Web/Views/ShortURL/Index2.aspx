@@ -1,0 +1,5 @@
+<html>
+<body>
+    <p><%= ViewData["UrlPart1"] %><%= ViewData["UrlPart2"] %></p>
+</body>
+</html>
