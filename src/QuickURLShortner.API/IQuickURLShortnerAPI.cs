@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using QuickURLShortner.Common.Models;
-using QuickURLShortner.Common.Utils;
 
 namespace EvlaLia.Service
 {

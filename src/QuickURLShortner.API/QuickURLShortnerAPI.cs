@@ -1,5 +1,4 @@
 using System;
-using System.ServiceModel;
 using QuickURLShortner.Common.Models;
 using QuickURLShortner.Common.Utils;
 

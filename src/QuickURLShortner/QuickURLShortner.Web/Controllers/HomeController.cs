@@ -1,8 +1,5 @@
 using System;
-using System.Net.Mime;
-using System.Web;
 using System.Web.Mvc;
-using System.Configuration;
 using QuickURLShortner.Common.Models;
 using QuickURLShortner.Common.Utils;
 
@@ -17,7 +14,6 @@ namespace QuickURLShortner.Controllers
             {
                 return View();
             }
-            string _domainName = ConfigurationManager.AppSettings["DomainName"].ToString();
             Container _result = null;
             try
             {
