@@ -15,8 +15,8 @@ namespace EvlaLia.Service
             container.CreatedBy = "apiuser";
 
             Utils.AddUrlToDatabase(container);
-            ShortenedUrl s = Utils.PublicShortUrl(container.ShortenedUrl);
-            return s.FirstPart + s.SecondPart;
+            ShortenedUrl shortUrl = Utils.PublicShortUrl(container.ShortenedUrl);
+            return shortUrl.FirstPart + shortUrl.SecondPart;
         }
 
         public string GetUrl(string short_url)

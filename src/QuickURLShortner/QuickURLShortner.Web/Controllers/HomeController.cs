@@ -14,15 +14,15 @@ namespace QuickURLShortner.Controllers
             {
                 return View();
             }
-            Container _result = null;
+            Container result = null;
             try
             {
-                _result = Utils.RetrieveUrlFromDatabase(query);
-                if (!_result.RealUrl.Contains("http://") && !_result.RealUrl.Contains("https://"))
+                result = Utils.RetrieveUrlFromDatabase(query);
+                if (!result.RealUrl.Contains("http://") && !result.RealUrl.Contains("https://"))
                 {
-                    _result.RealUrl = "http://" + _result.RealUrl;
+                    result.RealUrl = "http://" + result.RealUrl;
                 }
-                return Redirect(_result.RealUrl);
+                return Redirect(result.RealUrl);
             }
             catch (Exception)
             {
